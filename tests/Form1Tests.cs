@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
@@ -76,6 +77,22 @@ namespace Keypresstimer.Tests
             Assert.Equal("Stats reset.", form.Label1.Text);
             var last = Press(form, 60)[0];
             Assert.Equal(new[] { last, last, last, last }, Stats(form));
+        }
+
+        [Fact]
+        public void LinkOpensTheProjectPageThroughExplorer()
+        {
+            var dir = new DirectoryInfo(AppContext.BaseDirectory);
+            while (!Directory.Exists(Path.Combine(dir.FullName, "stubs")))
+                dir = dir.Parent;
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(dir.FullName, "stubs") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            var log = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("EXPLORER_LOG", log);
+            var form = new Form1();
+            Raise(form.LinkLabel1, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(form.LinkLabel1.Links[0]));
+            for (var i = 0; i < 100 && new FileInfo(log).Length == 0; i++)
+                Thread.Sleep(50);
+            Assert.Equal("http://www.toolmaker.example/projects/keypress_timer.php\n", File.ReadAllText(log));
         }
 
         [Fact]
