@@ -98,7 +98,7 @@ namespace Keypresstimer.Tests
         [Fact]
         public void KeyUpAddsASecondWhenReleaseCrossesTheBoundaryAndKeepsZeroOutOfLowest()
         {
-            Press(new Form1(), 0);
+            Press(new Form1(), 0); // runs the handlers once, so the timed press below fits in one millisecond
             var form = new Form1();
             // Released in the millisecond of the press: 0 counts in the mean, not in lowest.
             var ms = DateAndTime.Now.Millisecond;
