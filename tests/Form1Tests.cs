@@ -75,8 +75,8 @@ namespace Keypresstimer.Tests
             Raise(form.Button2, "OnClick", EventArgs.Empty);
             Assert.Equal("", form.TextBox1.Text);
             Assert.Equal("Stats reset.", form.Label1.Text);
-            var last = Press(form, 60)[0];
-            Assert.Equal(new[] { last, last, last, last }, Stats(form));
+            var stats = Press(form, 60);
+            Assert.Equal(new[] { stats[0], stats[0], stats[0], stats[0] }, stats);
         }
 
         [Fact]
@@ -111,9 +111,9 @@ namespace Keypresstimer.Tests
             Key(form, "OnKeyDown");
             form.TextBox1.Tag = (int)form.TextBox1.Tag + 500;
             Key(form, "OnKeyUp");
-            var last = Stats(form)[0];
-            Assert.InRange(last, 500, 599);
-            Assert.Equal(new[] { last, last, last, last / 2 }, Stats(form));
+            var stats = Stats(form);
+            Assert.InRange(stats[0], 500, 599);
+            Assert.Equal(new[] { stats[0], stats[0], stats[0], stats[0] / 2 }, stats);
         }
 
         [Fact]
