@@ -8,8 +8,8 @@ namespace Keypresstimer
     {
         public Form1() : base()
         {
-            // The stats start with lowest at 100000, above any value one press can produce (0 to
-            // 999). Button2_Click resets them to the same values.
+            // The stats start with lowest at 100000, above any press shorter than 100 seconds.
+            // Button2_Click resets them to the same values.
             this.highest = 0;
             this.lowest = 100000;
             this.total = 0;
@@ -210,20 +210,19 @@ namespace Keypresstimer
 
         private void TextBox1_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            // Only the millisecond part of the clock, 0 to 999, is stored. It goes into Tag as a
-            // boxed int.
-            TextBox1.Tag = Microsoft.VisualBasic.DateAndTime.Now.Millisecond;
+            // The whole clock is stored, in milliseconds, so a press longer than a second is timed
+            // in full. It goes into Tag as a boxed long.
+            TextBox1.Tag = Microsoft.VisualBasic.DateAndTime.Now.Ticks / System.TimeSpan.TicksPerMillisecond;
         }
 
         private void TextBox1_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             int time;
-            var nowMs = Microsoft.VisualBasic.DateAndTime.Now.Millisecond;
+            var nowMs = Microsoft.VisualBasic.DateAndTime.Now.Ticks / System.TimeSpan.TicksPerMillisecond;
             // The subtraction is late-bound because Tag is typed as object.
             time = Conversions.ToInteger(Operators.SubtractObject(nowMs, TextBox1.Tag));
-            // A negative result means the second boundary was crossed. For example, press at 950
-            // and release at 120: 120 - 950 = -830, and 1120 - 950 = 170. Results stay within 0 to
-            // 999.
+            // A negative result means the clock was set back while the key was held; a second is
+            // then added.
             if (time < 0)
                 time = Conversions.ToInteger(Operators.SubtractObject(nowMs + 1000, TextBox1.Tag));
             if (time > highest)

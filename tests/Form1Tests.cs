@@ -60,9 +60,9 @@ namespace Keypresstimer.Tests
         {
             var form = MyProject.Forms.Form1;
             var first = Press(form, 60)[0];
-            var second = Press(form, 250);
+            var second = Press(form, 1100);
             Assert.InRange(first, 50, 999);
-            Assert.InRange(second[0], 240, 999);
+            Assert.InRange(second[0], 1090, 1999);
             Assert.Equal(new[] { second[0], Math.Max(first, second[0]), Math.Min(first, second[0]), (first + second[0]) / 2 }, second);
         }
 
@@ -96,7 +96,7 @@ namespace Keypresstimer.Tests
         }
 
         [Fact]
-        public void KeyUpAddsASecondWhenReleaseCrossesTheBoundaryAndKeepsZeroOutOfLowest()
+        public void KeyUpAddsASecondWhenTheClockGoesBackAndKeepsZeroOutOfLowest()
         {
             Press(new Form1(), 0); // runs the handlers once, so the timed press below fits in one millisecond
             var form = new Form1();
@@ -106,10 +106,9 @@ namespace Keypresstimer.Tests
             Key(form, "OnKeyDown");
             Key(form, "OnKeyUp");
             Assert.Equal(new[] { 0, 0, 100000, 0 }, Stats(form));
-            // Pressed at a millisecond 500 above the release's: the second boundary was crossed.
-            while (DateAndTime.Now.Millisecond >= 400) { }
+            // Pressed, by the clock, 500 ms after the release: the clock was set back.
             Key(form, "OnKeyDown");
-            form.TextBox1.Tag = (int)form.TextBox1.Tag + 500;
+            form.TextBox1.Tag = (long)form.TextBox1.Tag + 500;
             Key(form, "OnKeyUp");
             var stats = Stats(form);
             Assert.InRange(stats[0], 500, 599);
