@@ -9,15 +9,9 @@ namespace Keypresstimer.My
         [global::System.STAThreadAttribute()]
         internal static void Main(string[] Args)
         {
-            try
-            {
-                // Text rendering mode is process-wide and can only be set before the first window
-                // is created, so it has to run before Run.
-                global::System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(global::Microsoft.VisualBasic.ApplicationServices.WindowsFormsApplicationBase.UseCompatibleTextRendering);
-            }
-            finally
-            {
-            }
+            // Text rendering mode is process-wide and can only be set before the first window is
+            // created, so it has to run before Run.
+            global::System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(global::Microsoft.VisualBasic.ApplicationServices.WindowsFormsApplicationBase.UseCompatibleTextRendering);
             // Run goes through the per-thread MyApplication instance, so the constructor below
             // sets the options before the message loop starts.
             global::Keypresstimer.My.MyProject.Application.Run(Args);
