@@ -237,7 +237,7 @@ namespace Keypresstimer
             numtimes = checked(numtimes + 1);
             // The mean is truncated by Int, so a total of 250 over 3 presses shows 83. numtimes
             // was just incremented, so it is at least 1 and the division never has a zero divisor.
-            Label1.Text = "last: " + Conversions.ToString(time) + " highest: " + Conversions.ToString(highest) + " lowest: " + Conversions.ToString(lowest) + " mean: " + Conversions.ToString(Conversion.Int((double)total / (double)numtimes));
+            Label1.Text = "last: " + Conversions.ToString(time) + " highest: " + Conversions.ToString(highest) + " lowest: " + Conversions.ToString(lowest) + " mean: " + Conversions.ToString(Conversion.Int((double)total / numtimes));
         }
 
         private void Button2_Click(object sender, System.EventArgs e)

@@ -15,8 +15,7 @@ namespace Keypresstimer.My.Resources
             {
                 if ((object.ReferenceEquals(resourceMan, null)))
                 {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Keypresstimer.Resources", typeof(Resources).Assembly);
-                    resourceMan = temp;
+                    resourceMan = new global::System.Resources.ResourceManager("Keypresstimer.Resources", typeof(Resources).Assembly);
                 }
                 return resourceMan;
             }
