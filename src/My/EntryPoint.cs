@@ -214,8 +214,7 @@ namespace Keypresstimer.My
                     }
                     catch (global::System.Reflection.TargetInvocationException ex) when (ex.InnerException != null)
                     {
-                        string resourceString = Microsoft.VisualBasic.CompilerServices.Utils.GetResourceString("WinForms_SeeInnerException", ex.InnerException.Message);
-                        throw new global::System.InvalidOperationException(resourceString, ex.InnerException);
+                        throw new global::System.InvalidOperationException(Microsoft.VisualBasic.CompilerServices.Utils.GetResourceString("WinForms_SeeInnerException", ex.InnerException.Message), ex.InnerException);
                     }
                     finally
                     {
